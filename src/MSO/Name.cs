@@ -1,0 +1,45 @@
+using System;
+using Lanrinix.WordConnector.Interfaces;
+using Lanrinix.Utils;
+
+namespace Lanrinix.WordConnector.MSO
+{
+	/// <summary>
+	/// Summary description for Name.
+	/// </summary>
+	internal class Name:AbstractObjectClass,IName
+	{
+		object names;
+		Names parent;
+		/// <summary>
+		/// Private, so every Name is built through the public constructor and always has a parent.
+		/// </summary>
+		private Name(object name):base(name)
+		{
+		}
+		public Name(object obj,Names names):this(obj)
+		{
+			parent=names;
+			this.names=parent.Object;
+		}
+		public Names Parent
+		{
+			get
+			{
+				return parent;
+			}
+		}
+
+		public IBookmark RefersToBookmark
+		{
+			get
+			{
+				// The Bookmark starts empty and is then pointed at the RefersToBookmark result
+				// through the Object setter.
+				Bookmark book=new Bookmark(null);
+                book.Object = DinamicLink.InvokeGetProperty(innerObject, "RefersToBookmark");
+				return book;
+			}
+		}
+	}
+}
