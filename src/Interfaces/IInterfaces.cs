@@ -390,6 +390,10 @@ namespace Lanrinix.WordConnector.Interfaces
         IHeader this[int Index]{ get; } // Index read-only property
 
     }
+    [Guid("1865a263-1afa-43fa-a5bd-b859fa661c21")]
+    public interface IInlineShape
+    {
+    }
     [Guid("241F9EB1-9E63-4a80-8918-45EEF37FA3D2")]
     public interface IInlineShapes
     {
@@ -598,6 +602,10 @@ namespace Lanrinix.WordConnector.Interfaces
         [DispId(17)]
         IColumns Columns { get; }
 
+    }
+    [Guid("c4787b35-3282-41ab-8666-fb24601a1499")]
+    public interface IRow
+    {
     }
     [Guid("EEF8C9C0-A2DC-4636-9B1F-1ED5106020C9")]
     public interface IRows

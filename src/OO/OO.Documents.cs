@@ -103,7 +103,7 @@ namespace Lanrinix.WordConnector.OO
 
 		public IEnumerator GetEnumerator()
 		{
-			throw new Exception("The method or operation is not implemented.");
+			return docsList.GetEnumerator();
 		}
 
 		#endregion
