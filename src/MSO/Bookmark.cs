@@ -18,8 +18,8 @@ namespace Lanrinix.WordConnector.MSO
         }
 
         /// <summary>
-        /// The getter wraps the result with this bookmark as parent; the setter passes the IRange
-        /// wrapper itself, not its inner object, to the COM property.
+        /// The getter wraps the result with this bookmark as parent; the setter passes the wrapper's
+        /// inner object to the COM property, as Bookmarks.Add does.
         /// </summary>
         public IRange Range
         {
@@ -29,7 +29,7 @@ namespace Lanrinix.WordConnector.MSO
             }
             set
             {
-                DinamicLink.InvokeSetProperty(innerObject, "Range", value);
+                DinamicLink.InvokeSetProperty(innerObject, "Range", (value as Range).Object);
             }
         }
         public String Name

@@ -55,7 +55,9 @@ namespace Lanrinix.WordConnector.MSO
 
 		public IEnumerator GetEnumerator()
 		{
-			throw new Exception("The method or operation is not implemented.");
+			// Word's collections count from 1.
+			for (int i = 1; i <= Count; i++)
+				yield return this[i];
 		}
 
 		#endregion

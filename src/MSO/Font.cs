@@ -1,3 +1,4 @@
+using System;
 using Lanrinix.WordConnector.Interfaces;
 using Lanrinix.Utils;
 
@@ -18,9 +19,8 @@ namespace Lanrinix.WordConnector.MSO
 		{
 			get
 			{
-				// This is an unboxing cast, so the host must return a boxed int exactly. Any other
-				// numeric type throws InvalidCastException.
-				return (int)DinamicLink.InvokeGetProperty(font,"Size");
+				// Word answers a single; it is rounded to the nearest int.
+				return Convert.ToInt32(DinamicLink.InvokeGetProperty(font,"Size"));
 				
 			}
 			set
@@ -33,8 +33,8 @@ namespace Lanrinix.WordConnector.MSO
 		{
 			get
 			{
-				// An unboxing cast to bool. A value of any other type throws InvalidCastException.
-				return (bool)DinamicLink.InvokeGetProperty(font, "Bold");
+				// Word answers an int: -1 for true, 0 for false.
+				return Convert.ToInt32(DinamicLink.InvokeGetProperty(font, "Bold")) != 0;
 			}
 			set
 			{
@@ -46,7 +46,7 @@ namespace Lanrinix.WordConnector.MSO
 		{
             get
 			{
-				return (bool)DinamicLink.InvokeGetProperty(font, "Italic");
+				return Convert.ToInt32(DinamicLink.InvokeGetProperty(font, "Italic")) != 0;
 			}
 			set
 			{
@@ -87,9 +87,8 @@ namespace Lanrinix.WordConnector.MSO
 			}
             get
             {
-                // The result is cast to string, so a non-string color value throws
-                // InvalidCastException.
-                return (string)DinamicLink.InvokeGetProperty(font, "Color");
+                // Word's Color is an int.
+                return (int)DinamicLink.InvokeGetProperty(font, "Color");
             }
 		}
 

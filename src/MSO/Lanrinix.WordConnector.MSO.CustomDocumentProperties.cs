@@ -64,10 +64,9 @@ namespace Lanrinix.WordConnector.MSO
             public DocumentProperty Current
             {
                 get {
-                    // position goes to the indexer unchanged, so the enumeration reads indices 0
-                    // to Count-1. The cast holds because the indexer always builds a
-                    // DocumentProperty.
-                    return (DocumentProperty)wordDocumentProperties[position];
+                    // Word's collections count from 1, so position 0 reads item 1. The cast holds
+                    // because the indexer always builds a DocumentProperty.
+                    return (DocumentProperty)wordDocumentProperties[position + 1];
                 }
             }
 
@@ -88,7 +87,7 @@ namespace Lanrinix.WordConnector.MSO
             object System.Collections.IEnumerator.Current
             {
                 get {
-                    return wordDocumentProperties[position];
+                    return wordDocumentProperties[position + 1];
                 }
             }
 

@@ -44,14 +44,14 @@ namespace Lanrinix.WordConnector.MSO
 
         /// <summary>
         /// Repoints this same wrapper to the new range and returns it. Every holder of this wrapper
-        /// then sees the new range. Range is read as a parameterized property with start and end.
+        /// then sees the new range. Range is called on the parent as a method with start and end.
         /// </summary>
         IRange this[int start, int end]
         {
             get
             {
                 object[] arg = new object[2] { start, end };
-                Object = DinamicLink.Invoke(parent, "Range", BindingFlags.GetProperty, arg);
+                Object = DinamicLink.Invoke(parent, "Range", BindingFlags.InvokeMethod, arg);
                 return this;
             }
         }
