@@ -45,6 +45,8 @@ namespace StandIns.Word
         public readonly Document Document;
         public string Text;
         public Story(Document document, string text = "") { Document = document; Text = text; }
+        /// <summary>The whole story: what a table cell's, a header's or a field result's Range is.</summary>
+        public Range Range { get { return new Range(this, 0, Text.Length); } }
     }
 
     public class Document
@@ -125,7 +127,7 @@ namespace StandIns.Word
         public ParagraphFormat ParagraphFormat { get; } = new ParagraphFormat();
         public Range Duplicate { get { return new Range(Story, Start, End) { Table = Table }; } }
         public InlineShapes InlineShapes { get { return Story.Document.InlineShapes; } }
-        public Collection<Cell> Cells { get { return new Collection<Cell>(Table.Cells.SelectMany(row => row).Select(story => new Cell(story))); } }
+        public Collection<Story> Cells { get { return new Collection<Story>(Table.Cells.SelectMany(row => row)); } }
         public Collection<Column> Columns { get { return new Collection<Column>(Table.Cells[0].Select((cell, c) => new Column(Table, c))); } }
         public Rows Rows { get { return Table.Rows; } }
 
@@ -329,7 +331,7 @@ namespace StandIns.Word
         public Field(Document document, string code, string result) { Code = code; this.result = new Story(document, result); }
         public string Code { get; }
         public string Data { get; set; } = "";
-        public Range Result { get { return new Range(result, 0, result.Text.Length); } }
+        public Range Result { get { return result.Range; } }
     }
 
     public class Fields : Collection<Field>
@@ -351,18 +353,11 @@ namespace StandIns.Word
     {
         public PageSetup PageSetup { get; } = new PageSetup();
         /// <summary>wdHeaderFooterPrimary 1, FirstPage 2, EvenPages 3.</summary>
-        public Collection<HeaderFooter> Headers { get; }
+        public Collection<Story> Headers { get; }
         public Section(Document document)
         {
-            Headers = new Collection<HeaderFooter>(Enumerable.Range(1, 3).Select(i => new HeaderFooter(new Story(document))));
+            Headers = new Collection<Story>(Enumerable.Range(1, 3).Select(i => new Story(document)));
         }
-    }
-
-    public class HeaderFooter
-    {
-        readonly Story story;
-        public HeaderFooter(Story story) { this.story = story; }
-        public Range Range { get { return new Range(story, 0, story.Text.Length); } }
     }
 
     public class PageSetup
@@ -430,19 +425,12 @@ namespace StandIns.Word
         public Range Range { get { return new Range(null, 0, 0) { Table = this }; } }
     }
 
-    public class Cell
-    {
-        readonly Story story;
-        public Cell(Story story) { this.story = story; }
-        public Range Range { get { return new Range(story, 0, story.Text.Length); } }
-    }
-
     public class Column
     {
         readonly Table table;
         readonly int index;
         public Column(Table table, int index) { this.table = table; this.index = index; }
-        public Collection<Cell> Cells { get { return new Collection<Cell>(table.Cells.Select(row => new Cell(row[index]))); } }
+        public Collection<Story> Cells { get { return new Collection<Story>(table.Cells.Select(row => row[index])); } }
     }
 
     public class Rows
