@@ -138,6 +138,9 @@ namespace Lanrinix.WordConnector.Tests
             Assert.Equal(2, properties.Count);
             Assert.Equal("Acme", properties[1].Value);
             Assert.Equal(new[] { "Client", "Pages" }, ((IEnumerable)properties).Cast<IDocumentProperty>().Select(p => p.Name));
+            Assert.Equal(typeof(string), properties[1].Type);
+            pages.Type = typeof(double);
+            Assert.Equal(typeof(double), pages.Type);
             pages.Delete();
             Assert.Equal(1, properties.Count);
         }

@@ -47,18 +47,21 @@ namespace Lanrinix.WordConnector.MSO
             // Delete acts on the host property. This wrapper still holds the reference afterwards.
             DinamicLink.InvokeMethod(innerObject,"Delete", null);
         }
+        // Word's property types by their codes: msoPropertyTypeNumber 1, Boolean 2, Date 3,
+        // String 4, Float 5.
+        static readonly Type[] types = { null, typeof(int), typeof(bool), typeof(DateTime), typeof(string), typeof(double) };
         public Type Type
         {
             get
             {
 
-                // The getter returns the runtime .NET type of whatever the Type property holds.
-                // The setter forwards the given Type object as is.
-                return DinamicLink.InvokeGetProperty(Object, "Type").GetType();
+                // The getter maps the host's type code to its .NET type.
+                // The setter hands the host the code of the given type.
+                return types[Convert.ToInt32(DinamicLink.InvokeGetProperty(Object, "Type"))];
             }
             set
             {
-                DinamicLink.InvokeSetProperty(Object, "Type", value);
+                DinamicLink.InvokeSetProperty(Object, "Type", Array.IndexOf(types, value));
             }
         }
 

@@ -80,6 +80,8 @@ namespace Lanrinix.WordConnector.OO
         public void Dispose()
         {
             Marshal.ReleaseComObject(application);
+            // Released once: the finalizer does not run Dispose again.
+            System.GC.SuppressFinalize(this);
             // GetTotalMemory(true) forces a full collection before it returns. Collect(0) then
             // runs a generation 0 pass.
             System.GC.GetTotalMemory(true);
