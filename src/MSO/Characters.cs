@@ -10,7 +10,7 @@ namespace Lanrinix.WordConnector.MSO
     /// </summary>
     class Characters : AbstractObjectClass, ICharacters
     {
-        public Characters(object сharacters): base(сharacters){}
+        public Characters(object characters): base(characters){}
 
         #region ICharacters Members
 
