@@ -84,9 +84,7 @@ namespace Lanrinix.WordConnector.MSO
         {
             get
             {
-                object o = DinamicLink.InvokeGetProperty(application, "Documents");
-
-                return new Documents(o, this);
+                return new Documents(DinamicLink.InvokeGetProperty(application, "Documents"), this);
             }
         }
 

@@ -34,9 +34,8 @@ namespace Lanrinix.WordConnector.MSO
 		{
 			get
 			{
-                object b = DinamicLink.InvokeGetProperty(list, "ShowHidden");
 				// An unboxing cast to bool. A value of any other type throws InvalidCastException.
-				return (bool)b;
+				return (bool)DinamicLink.InvokeGetProperty(list, "ShowHidden");
 			}
 			set
 			{

@@ -170,8 +170,8 @@ namespace Lanrinix.WordConnector.MSO
             // Missing.
             DinamicLink.InvokeMethod(selection, "Goto",
                                      new object[] {Consts.WdGoToItem.wdGoToBookmark,
-                                     System.Reflection.Missing.Value,
-                                     System.Reflection.Missing.Value,
+                                     missing,
+                                     missing,
                                      bm.Name});
         }
 
@@ -207,9 +207,8 @@ namespace Lanrinix.WordConnector.MSO
 
         public long ComputeStatistics(Int32 Statistic)
         {
-            Object result = DinamicLink.InvokeMethod(innerObject, "ComputeStatistics", new object[] { Statistic });
             // Converted with Convert.ToInt64 so any numeric boxed type is accepted.
-            return Convert.ToInt64(result);
+            return Convert.ToInt64(DinamicLink.InvokeMethod(innerObject, "ComputeStatistics", new object[] { Statistic }));
         }
 
         public void Close(bool SaveChanges)

@@ -23,9 +23,7 @@ namespace Lanrinix.WordConnector.MSO
         public IDocument Add(string template)
         {
             // The template path is the only argument to Add.
-            object[] arg = { template };
-            object wrDocument = DinamicLink.InvokeMethod(list, "Add", arg);
-            return new Document(wrDocument, parent);
+            return new Document(DinamicLink.InvokeMethod(list, "Add", template), parent);
         }
         public IDocument Add()
         {

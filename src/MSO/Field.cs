@@ -19,9 +19,8 @@ namespace Lanrinix.WordConnector.MSO
 		{
 			get
 			{
-				object data=DinamicLink.InvokeGetProperty(innerObject,"Data");
 				// The result is cast to string, so a non-string value throws InvalidCastException.
-				return (string)data;
+				return (string)DinamicLink.InvokeGetProperty(innerObject,"Data");
 			}
 		}
 
@@ -29,10 +28,8 @@ namespace Lanrinix.WordConnector.MSO
 		{
 			get
 			{
-				object result=DinamicLink.InvokeGetProperty(innerObject,"Result");
-
 				// The parent is null, so indexers on this range have no collection.
-				return new Range(result,null);
+				return new Range(DinamicLink.InvokeGetProperty(innerObject,"Result"),null);
 			}
 		}
 

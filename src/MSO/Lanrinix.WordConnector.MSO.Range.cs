@@ -50,8 +50,7 @@ namespace Lanrinix.WordConnector.MSO
         {
             get
             {
-                object[] arg = new object[2] { start, end };
-                Object = DinamicLink.Invoke(parent, "Range", BindingFlags.InvokeMethod, arg);
+                Object = DinamicLink.Invoke(parent, "Range", BindingFlags.InvokeMethod, start, end);
                 return this;
             }
         }
@@ -64,8 +63,7 @@ namespace Lanrinix.WordConnector.MSO
         {
             get
             {
-                object[] arg = new object[] { Index };
-                Object = DinamicLink.Invoke(parent, "Range", BindingFlags.InvokeMethod, arg);
+                Object = DinamicLink.Invoke(parent, "Range", BindingFlags.InvokeMethod, Index);
                 return this;
             }
         }

@@ -34,11 +34,7 @@ namespace Lanrinix.WordConnector.MSO
 		{
 			get
 			{
-				// The Bookmark starts empty and is then pointed at the RefersToBookmark result
-				// through the Object setter.
-				Bookmark book=new Bookmark(null);
-                book.Object = DinamicLink.InvokeGetProperty(innerObject, "RefersToBookmark");
-				return book;
+				return new Bookmark(DinamicLink.InvokeGetProperty(innerObject, "RefersToBookmark"));
 			}
 		}
 	}

@@ -19,8 +19,7 @@ namespace Lanrinix.WordConnector.OO
             {
                 // The value is passed to setFormula on the wrapped object rather than written as
                 // plain text.
-                object Calc = this.Object;
-                DinamicLink.InvokeMethod(Calc, "setFormula", new object[] { value });
+                DinamicLink.InvokeMethod(Object, "setFormula", new object[] { value });
             }
             get
             {
